@@ -1,0 +1,50 @@
+using System;
+using System.Numerics;
+
+namespace Velmelio
+{
+    public class Ulamek : IComparable<Ulamek>
+    {
+        public int Licznik { get; set; }
+        public int Mianownik { get; set; }
+
+        public Ulamek(int licznik = 0, int mianownik = 1)
+        {
+            Licznik = licznik;
+            Mianownik = mianownik != 0 ? mianownik : throw new DivideByZeroException();
+        }
+
+        public static Ulamek Zero => new Ulamek();
+        public static Ulamek Polowa => new Ulamek(1, 2);
+        public static Ulamek Cwierc => new Ulamek(1, 4);
+
+        public static string Info() => $"{typeof(Ulamek)} {typeof(Ulamek).Assembly.GetName().Version}";
+
+        public void Uprosc()
+        {
+            int nwd = (int)BigInteger.GreatestCommonDivisor(Licznik, Mianownik) * Math.Sign(Mianownik);
+            Licznik /= nwd;
+            Mianownik /= nwd;
+        }
+
+        static Ulamek Uproszczony(int licznik, int mianownik)
+        {
+            var u = new Ulamek(licznik, mianownik);
+            u.Uprosc();
+            return u;
+        }
+
+        public static Ulamek operator +(Ulamek a, Ulamek b) => Uproszczony(a.Licznik * b.Mianownik + b.Licznik * a.Mianownik, a.Mianownik * b.Mianownik);
+        public static Ulamek operator -(Ulamek a, Ulamek b) => a + new Ulamek(-b.Licznik, b.Mianownik);
+        public static Ulamek operator *(Ulamek a, Ulamek b) => Uproszczony(a.Licznik * b.Licznik, a.Mianownik * b.Mianownik);
+        public static Ulamek operator /(Ulamek a, Ulamek b) => a * new Ulamek(b.Mianownik, b.Licznik);
+
+        public double ToDouble() => (double)Licznik / Mianownik;
+        public static explicit operator double(Ulamek u) => u.ToDouble();
+        public static explicit operator Ulamek(int n) => new Ulamek(n, 1);
+
+        public override string ToString() => Licznik + "/" + Mianownik;
+
+        public int CompareTo(Ulamek inny) => ((long)Licznik * inny.Mianownik).CompareTo((long)inny.Licznik * Mianownik) * Math.Sign(Mianownik) * Math.Sign(inny.Mianownik);
+    }
+}
