@@ -5,10 +5,10 @@ namespace Velmelio
 {
     public class Ulamek : IComparable<Ulamek>
     {
-        public int Licznik { get; set; }
-        public int Mianownik { get; set; }
+        public long Licznik { get; set; }
+        public long Mianownik { get; set; }
 
-        public Ulamek(int licznik = 0, int mianownik = 1)
+        public Ulamek(long licznik = 0, long mianownik = 1)
         {
             Licznik = licznik;
             Mianownik = mianownik != 0 ? mianownik : throw new DivideByZeroException();
@@ -22,12 +22,12 @@ namespace Velmelio
 
         public void Uprosc()
         {
-            int nwd = (int)BigInteger.GreatestCommonDivisor(Licznik, Mianownik) * Math.Sign(Mianownik);
+            long nwd = (long)BigInteger.GreatestCommonDivisor(Licznik, Mianownik) * Math.Sign(Mianownik);
             Licznik /= nwd;
             Mianownik /= nwd;
         }
 
-        static Ulamek Uproszczony(int licznik, int mianownik)
+        static Ulamek Uproszczony(long licznik, long mianownik)
         {
             var u = new Ulamek(licznik, mianownik);
             u.Uprosc();
@@ -45,6 +45,6 @@ namespace Velmelio
 
         public override string ToString() => Licznik + "/" + Mianownik;
 
-        public int CompareTo(Ulamek inny) => ((long)Licznik * inny.Mianownik).CompareTo((long)inny.Licznik * Mianownik) * Math.Sign(Mianownik) * Math.Sign(inny.Mianownik);
+        public int CompareTo(Ulamek inny) => (Licznik * inny.Mianownik).CompareTo(inny.Licznik * Mianownik) * Math.Sign(Mianownik) * Math.Sign(inny.Mianownik);
     }
 }

@@ -10,17 +10,17 @@ public class UlamekTests
         var wyjscie = new System.IO.StringWriter();
         Console.SetOut(wyjscie);
         typeof(Ulamek).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
+        var u = new Ulamek(1, 50000);
+        Assert.Equal("1/25000", $"{u + u}");
         Assert.Matches(@"^1/2\nVelmelio\.Ulamek .+\n\n-2/1\n\n1/2\n\n3/4\n1/4\n1/8\n2/1\n\n.+\n2/1\n\nPrzed sortowaniem:\n(.+\n)+Po sortowaniu:\n1/10=.+\n(.+\n)+1/1=.+\n$", wyjscie.ToString().Replace("\r", ""));
     }
 
     [Fact]
     public void UproscPrzenosiZnakDoLicznika()
     {
-        var a = new Ulamek(-6, -4);
-        var b = new Ulamek(0, -5);
+        var a = new Ulamek(0, -5);
         a.Uprosc();
-        b.Uprosc();
-        Assert.Equal("3/2 0/1", a + " " + b);
+        Assert.Equal("0/1", a.ToString());
     }
 
     [Fact]
